@@ -159,7 +159,7 @@ internal partial class Module
         {
             // The data pointer was just shown to be non-null, so reading its first int is valid
             // here.
-            Lordarel.CString.Data* data = x(s);
+            Lordarel.CString.Data* data = GetOrCreateData(s);
             if (0 != *(int*)data)
             {
                 result = 0;

@@ -231,7 +231,7 @@ internal partial class Module
         // touching the data block, so h stays 1.
         if (0 != *(int*)((nint)b + 12))
         {
-            CString.Data* l = ai(b);
+            CString.Data* l = StringGetData(b);
             // The first int of the data block is read as the length, so an allocated block of
             // length zero still reports empty (1).
             if (0 != *(int*)l)

@@ -37,6 +37,13 @@ namespace Lordarel.Sync.Interop {
     public delegate void ISyncEvents_OnProgressEventHandler([System.Runtime.InteropServices.In] _SyncProgress progress, [System.Runtime.InteropServices.In] double fPercent);
     
     /// <summary>
+    /// Mirrors ISyncEvents.OnProgress2 for managed subscribers, as the delegate above mirrors
+    /// OnProgress.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void ISyncEvents_OnProgress2EventHandler([System.Runtime.InteropServices.In] string progressLabel, [System.Runtime.InteropServices.In] double fPercent);
+    
+    /// <summary>
     /// With no InterfaceType attribute, this interface takes the interop default, a dual interface,
     /// so both vtable order and dispatch IDs matter. ComConversionLoss marks that some native
     /// parameter types could not be expressed and are imported as raw pointers.

@@ -331,5 +331,45 @@ namespace Lordarel.Sync.Interop
         [MethodImpl(MethodImplOptions.InternalCall)]
         void Delete();
     }
+
+    [ComImport]
+    [Guid("9D002F7C-8966-4721-9253-4E4EED25181A")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface IDynamicFieldLoader
+    {
+        [DispId(0x1)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void LoadDynamicFields([In] [MarshalAs(UnmanagedType.Interface)] TrServices pServices, [In] uint availableFieldType, out uint nextAvailableFieldType);
+    }
+
+    /// <summary>
+    /// Duplicate searches are bracketed: BeginFindDuplicate for a translator map, FindDuplicate per
+    /// record of the other translator, then EndFindDuplicate.
+    /// </summary>
+    [ComImport]
+    [Guid("75FA2A4F-3EDC-4A0F-BB00-0E408C879D74")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface IDuplicateFinder
+    {
+        [DispId(0x1)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void BeginFindDuplicate([In] global::System.Guid syncTrMapGuid, [In] [MarshalAs(UnmanagedType.Interface)] TranslatorBridge pOtherTranslator, [In] [ComAliasName("Lordarel.Sync.Interop.wirePSAFEARRAY")] global::System.IntPtr synchedRecordsGuid);
+        [DispId(0x2)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void FindDuplicate([In] [MarshalAs(UnmanagedType.Interface)] TranslatorBridge pOtherTranslator, [In] [MarshalAs(UnmanagedType.BStr)] string recordIdOther, [In] [ComAliasName("Lordarel.Sync.Interop.wirePSAFEARRAY")] global::System.IntPtr synchedRecordsGuid, [MarshalAs(UnmanagedType.BStr)] out string pDuplicateRecordId);
+        [DispId(0x3)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void EndFindDuplicate();
+    }
+
+    [ComImport]
+    [Guid("D9F3BAF8-81C9-44FB-80FC-60C19CD73003")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface ICategories
+    {
+        [DispId(0x1)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void InitializeCategories([In] [MarshalAs(UnmanagedType.Interface)] TrServices pServices, [In] [ComAliasName("Lordarel.Sync.Interop.wireHWND")] global::System.IntPtr hwndParent, [In] bool bReconfig);
+    }
     
 }

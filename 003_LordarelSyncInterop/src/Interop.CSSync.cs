@@ -61,6 +61,30 @@ namespace Lordarel.Sync.Interop {
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void GetTranslatorsEx([Out()] [ComAliasName("Lordarel.Sync.Interop.wirePSAFEARRAY")] System.IntPtr ppsaGUIDs, [Out()] [ComAliasName("Lordarel.Sync.Interop.wirePSAFEARRAY")] System.IntPtr ppsaNames, [Out()] [ComAliasName("Lordarel.Sync.Interop.wirePSAFEARRAY")] System.IntPtr ppsaPaths, [Out()] [ComAliasName("Lordarel.Sync.Interop.wirePSAFEARRAY")] System.IntPtr ppsaConfigurable, [Out()] [ComAliasName("Lordarel.Sync.Interop.wirePSAFEARRAY")] System.IntPtr ppsaSupportImages);
+        
+        /// <summary>
+        /// Lordarel.Sync.Interop.SyncTransferClass.add_OnProgress
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnProgress(ISyncEvents_OnProgressEventHandler A_1);
+        
+        /// <summary>
+        /// Lordarel.Sync.Interop.SyncTransferClass.remove_OnProgress
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnProgress(ISyncEvents_OnProgressEventHandler A_1);
+        
+        /// <summary>
+        /// Lordarel.Sync.Interop.SyncTransferClass.add_OnProgress2
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnProgress2(ISyncEvents_OnProgress2EventHandler A_1);
+        
+        /// <summary>
+        /// Lordarel.Sync.Interop.SyncTransferClass.remove_OnProgress2
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnProgress2(ISyncEvents_OnProgress2EventHandler A_1);
     }
 
     /// <summary>
@@ -108,5 +132,29 @@ namespace Lordarel.Sync.Interop {
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void ReSynchronize([In()] ref System.Guid guid, [In()] bool bSilent);
+        
+        /// <summary>
+        /// Lordarel.Sync.Interop.SynchronizerClass.add_OnProgress
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnProgress(ISyncEvents_OnProgressEventHandler A_1);
+        
+        /// <summary>
+        /// Lordarel.Sync.Interop.SynchronizerClass.remove_OnProgress
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnProgress(ISyncEvents_OnProgressEventHandler A_1);
+        
+        /// <summary>
+        /// Lordarel.Sync.Interop.SynchronizerClass.add_OnProgress2
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnProgress2(ISyncEvents_OnProgress2EventHandler A_1);
+        
+        /// <summary>
+        /// Lordarel.Sync.Interop.SynchronizerClass.remove_OnProgress2
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnProgress2(ISyncEvents_OnProgress2EventHandler A_1);
     }
 }

@@ -468,6 +468,117 @@ namespace Lordarel.Sync.Interop
 
     }
     #endregion
+    #region __MIDL_IOleAutomationTypes_0001
+    /// <summary>
+    /// The union inside _wireSAFEARRAY_UNION: sfType tells which sized array or element list it
+    /// holds.
+    /// </summary>
+    [StructLayout(LayoutKind.Explicit, Pack = 4)]
+    public struct __MIDL_IOleAutomationTypes_0001
+    {
+        [FieldOffset(0)]
+        public _wireSAFEARR_BSTR BstrStr;
+
+        [FieldOffset(0)]
+        public _wireSAFEARR_UNKNOWN UnknownStr;
+
+        [FieldOffset(0)]
+        public _wireSAFEARR_DISPATCH DispatchStr;
+
+        [FieldOffset(0)]
+        public _wireSAFEARR_VARIANT VariantStr;
+
+        [FieldOffset(0)]
+        public _wireSAFEARR_BRECORD RecordStr;
+
+        [FieldOffset(0)]
+        public _wireSAFEARR_HAVEIID HaveIidStr;
+
+        [FieldOffset(0)]
+        public _BYTE_SIZEDARR ByteStr;
+
+        [FieldOffset(0)]
+        public _SHORT_SIZEDARR WordStr;
+
+        [FieldOffset(0)]
+        public _LONG_SIZEDARR LongStr;
+
+        [FieldOffset(0)]
+        public _HYPER_SIZEDARR HyperStr;
+    }
+    #endregion
+    #region __MIDL_IOleAutomationTypes_0004
+    /// <summary>
+    /// The value union inside _wireVARIANT: vt tells which member holds the value. Pointer members
+    /// are raw IntPtr values.
+    /// </summary>
+    [StructLayout(LayoutKind.Explicit, Pack = 8)]
+    public struct __MIDL_IOleAutomationTypes_0004
+    {
+        [FieldOffset(0)]
+        public long llVal;
+
+        [FieldOffset(0)]
+        public int lVal;
+
+        [FieldOffset(0)]
+        public byte bVal;
+
+        [FieldOffset(0)]
+        public short iVal;
+
+        [FieldOffset(0)]
+        public float fltVal;
+
+        [FieldOffset(0)]
+        public double dblVal;
+
+        [FieldOffset(0)]
+        public short boolVal;
+
+        [FieldOffset(0)]
+        public int scode;
+
+        [FieldOffset(0)]
+        public double date;
+
+        [FieldOffset(0)]
+        public IntPtr bstrVal;
+
+        [FieldOffset(0)]
+        public IntPtr punkVal;
+
+        [FieldOffset(0)]
+        public IntPtr pdispVal;
+
+        [FieldOffset(0)]
+        public IntPtr parray;
+
+        [FieldOffset(0)]
+        public IntPtr brecVal;
+
+        [FieldOffset(0)]
+        public IntPtr byref;
+    }
+    #endregion
+    #region __MIDL_IOleAutomationTypes_0005
+    /// <summary>
+    /// The union inside tagTYPEDESC: vt tells whether it holds a type, an array or a type
+    /// reference.
+    /// </summary>
+    [StructLayout(LayoutKind.Explicit, Pack = 4)]
+    public struct __MIDL_IOleAutomationTypes_0005
+    {
+        [FieldOffset(0)]
+        public IntPtr lptdesc;
+
+        [FieldOffset(0)]
+        public IntPtr lpadesc;
+
+        [FieldOffset(0)]
+        public uint hreftype;
+    }
+    #endregion
     #region _wireBRECORD
     [ComConversionLoss]
     [StructLayout(LayoutKind.Sequential, Pack = 4)]

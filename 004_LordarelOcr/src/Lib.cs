@@ -96,6 +96,10 @@ internal partial class Module
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
     public static extern unsafe sbyte* GetChars(CString* text);
 
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    public static extern void __crt_dll_terminate();
+
     /// <summary>
     /// Returns 1 when the string has no data block or its first int is 0, else 0. A missing block
     /// counts as empty, so no data is allocated just to test emptiness.
@@ -107,7 +111,7 @@ internal partial class Module
         // exists yet.
         if (0 != ((int*)text)[3])
         {
-            CString.Data* data = GetStringData(text);
+            CString.Data* data = EnsureStringData(text);
             if (0 != ((int*)data)[0])
             {
                 isEmpty = 0;
