@@ -7,6 +7,7 @@ namespace Lordarel.Sync.Interop
 
 	#pragma warning disable 658
 
+	[ComEventInterface(typeof(ISyncEvents), typeof(ISyncEvents_EventProvider))]
 	[ComVisible(false)]
 	internal interface ISyncEvents_Event
 	{
