@@ -38,10 +38,12 @@ internal partial class Module
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
     public static extern unsafe void delete(void* block);
 
+    [System.Runtime.InteropServices.DllImport("LordarelOcrNative")]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
     public static extern unsafe void ORegDestroy(HINSTANCE__* instance);
 
+    [System.Runtime.InteropServices.DllImport("LordarelOcrNative")]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
     public static extern void FWTermDLL();
@@ -96,6 +98,7 @@ internal partial class Module
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
     public static extern unsafe sbyte* GetChars(CString* text);
 
+    [System.Runtime.InteropServices.DllImport("LordarelOcrNative")]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
     public static extern void __crt_dll_terminate();
