@@ -38,6 +38,7 @@ internal partial class Module
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void FreeMemory(void* p0, uint p1);
 
+    [DllImport("LordarelCdbNative")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void delete(void* p0);
