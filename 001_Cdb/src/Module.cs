@@ -249,8 +249,8 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Copies a null-terminated native string into a managed string. A null pointer gives null, as
-    /// the string(sbyte*) constructor does.
+    /// Copies a null-terminated native string into a managed string. A null pointer gives an empty
+    /// string, as the string(sbyte*) constructor does.
     /// </summary>
     public static unsafe string ToManagedString(sbyte* str)
     {

@@ -559,6 +559,9 @@ namespace Lordarel.Sync.Interop
 
         [FieldOffset(0)]
         public IntPtr byref;
+
+        [FieldOffset(0)]
+        public decimal decVal;
     }
     #endregion
     #region __MIDL_IOleAutomationTypes_0005
@@ -694,8 +697,8 @@ namespace Lordarel.Sync.Interop
     #endregion
     #region _wireVARIANT
     /// <summary>
-    /// Pack is 8 here, while most neighbouring structs use 4. Changing it would move __MIDL_0006
-    /// and break the layout the native side expects.
+    /// Pack is 8 here, while most neighbouring structs use 4. __MIDL_0006 starts at offset 16 under
+    /// either, after the eight bytes of clSize and rpcReserved and the four ushorts.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 8)]
     public struct _wireVARIANT
