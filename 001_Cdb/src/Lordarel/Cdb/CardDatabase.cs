@@ -1,19 +1,20 @@
+using System;
+
 namespace Lordarel.Cdb
 {
     public unsafe partial class CardDatabase
     {
-        /// <summary>
-        /// The finalizer's body: deletes the native framework card database that the handle names,
-        /// once. The handle is cleared before the delete, so a second call releases nothing.
-        /// </summary>
-        private void Finalize()
+        // Fields
+        private int m_frameworkCdb;
+
+        // Methods
+
+        public void __dtor()
         {
-            int frameworkCdb = m_frameworkCdb;
-            if (frameworkCdb != 0)
-            {
-                m_frameworkCdb = 0;
-                Module.delete((void*)frameworkCdb);
-            }
+            // Suppressing finalization first keeps the finalizer from running a second time after
+            // this explicit call.
+            System.GC.SuppressFinalize(this);
+            Finalize();
         }
     }
 }
