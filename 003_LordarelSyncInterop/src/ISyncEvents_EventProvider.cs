@@ -2,35 +2,192 @@ namespace Lordarel.Sync.Interop
 {
 	using System;
 	using System.Runtime.InteropServices;
+	using System.Collections;
 	using System.Threading;
 
-	internal sealed partial class ISyncEvents_EventProvider
+	#pragma warning disable 658
+
+	[ComEventInterface(typeof(ISyncEvents), typeof(ISyncEvents_EventProvider))]
+	[ComVisible(false)]
+	internal interface ISyncEvents_Event
 	{
-		/// <summary>
-		/// Unadvises every sink still listed and releases the connection point, under the lock
-		/// that add and remove take. Like a finalizer, it lets no exception out.
-		/// </summary>
-		public void Finalize()
+		[ComVisible(false)]
+		void add_OnProgress(ISyncEvents_OnProgressEventHandler A_0);
+		[ComVisible(false)]
+		void remove_OnProgress(ISyncEvents_OnProgressEventHandler A_0);
+		[ComVisible(false)]
+		void add_OnProgress2(ISyncEvents_OnProgress2EventHandler A_0);
+		[ComVisible(false)]
+		void remove_OnProgress2(ISyncEvents_OnProgress2EventHandler A_0);
+	}
+
+	[ ClassInterface(ClassInterfaceType.None) ]
+	internal sealed partial class ISyncEvents_EventProvider : ISyncEvents_Event, IDisposable
+	{
+		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+		private ArrayList m_aEventSinkHelpers;
+		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+
+		private void Init()
 		{
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
+			System.Guid eventsGuid = new System.Guid(new byte[] { 0xE4,0x26,0xA0,0x3B,0xE9,0xEA,0x8E,0x49,0x94,0xC4,0x2C,0x74,0xD3,0xAE,0xD6,0xE1 });
+			m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out connectionPoint);
+			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
+			m_aEventSinkHelpers = new ArrayList();
+		}
+
+		public void add_OnProgress(ISyncEvents_OnProgressEventHandler A_1)
+		{
+			#pragma warning disable 420
+			// Locking this serializes adds and removes, which share one sink list and connection
+			// point.
 			Monitor.Enter(this);
 			try
 			{
-				if (m_ConnectionPoint != null)
+				// The connection point is looked up lazily on the first add and again after the
+				// last remove clears it.
+				if (m_ConnectionPoint == null)
 				{
-					foreach (ISyncEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
-					{
-						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-					}
-					Marshal.ReleaseComObject(m_ConnectionPoint);
+					Init();
 				}
-			}
-			catch (Exception)
-			{
+				ISyncEvents_SinkHelper sinkHelper = new ISyncEvents_SinkHelper();
+				int cookie = 0;
+				// Advise runs before the sink is listed, so a failed Advise leaves no entry
+				// behind; the returned cookie is what Unadvise needs later.
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie               = cookie;
+				sinkHelper.m_OnProgressDelegate     = (ISyncEvents_OnProgressEventHandler)A_1;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
 				Monitor.Exit(this);
 			}
+			#pragma warning restore 420
+		}
+
+		public void remove_OnProgress(ISyncEvents_OnProgressEventHandler A_1)
+		{
+			#pragma warning disable 420
+			Monitor.Enter(this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					int index = 0;
+					if (0 < count)
+					{
+						do
+						{
+							ISyncEvents_SinkHelper sinkHelper = (ISyncEvents_SinkHelper)m_aEventSinkHelpers[index];
+							// Only the first matching sink is removed per call, so a handler added
+							// twice needs two removals.
+							if (sinkHelper.m_OnProgressDelegate != null && sinkHelper.m_OnProgressDelegate.Equals((System.Delegate)A_1))
+							{
+								m_aEventSinkHelpers.RemoveAt(index);
+								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+								// count was read before RemoveAt, so count > 1 means other sinks
+								// remain; the shared connection point is kept open for them.
+								if (count > 1)
+									break;
+								// The removed sink was the last one, so the connection point is
+								// released and both fields are nulled; the next add runs Init
+								// again and sets up a fresh connection.
+								Marshal.ReleaseComObject(m_ConnectionPoint);
+								m_ConnectionPoint   = null;
+								m_aEventSinkHelpers = null;
+								break;
+							}
+							index++;
+						}
+						while (index < count);
+					}
+				}
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
+			#pragma warning restore 420
+		}
+
+		public void add_OnProgress2(ISyncEvents_OnProgress2EventHandler A_1)
+		{
+			#pragma warning disable 420
+			Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				ISyncEvents_SinkHelper sinkHelper = new ISyncEvents_SinkHelper();
+				int cookie = 0;
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie               = cookie;
+				sinkHelper.m_OnProgress2Delegate    = (ISyncEvents_OnProgress2EventHandler)A_1;
+				m_aEventSinkHelpers.Add(sinkHelper);
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
+			#pragma warning restore 420
+		}
+
+		public void remove_OnProgress2(ISyncEvents_OnProgress2EventHandler A_1)
+		{
+			#pragma warning disable 420
+			Monitor.Enter(this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					int index = 0;
+					if (0 < count)
+					{
+						do
+						{
+							ISyncEvents_SinkHelper sinkHelper = (ISyncEvents_SinkHelper)m_aEventSinkHelpers[index];
+							if (sinkHelper.m_OnProgress2Delegate != null && sinkHelper.m_OnProgress2Delegate.Equals((System.Delegate)A_1))
+							{
+								m_aEventSinkHelpers.RemoveAt(index);
+								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+								if (count > 1)
+									break;
+								Marshal.ReleaseComObject(m_ConnectionPoint);
+								m_ConnectionPoint   = null;
+								m_aEventSinkHelpers = null;
+								break;
+							}
+							index++;
+						}
+						while (index < count);
+					}
+				}
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
+			#pragma warning restore 420
+		}
+
+		/// <summary>
+		/// Only the container is stored; no connection point is looked up until a handler is added.
+		/// </summary>
+		public ISyncEvents_EventProvider(object A_1)
+		{
+			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)A_1;
+		}
+
+		public void Dispose()
+		{
+			Finalize();
+			GC.SuppressFinalize(this);
 		}
 	}
 }
