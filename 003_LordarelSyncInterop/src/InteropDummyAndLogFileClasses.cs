@@ -6,10 +6,10 @@ namespace Lordarel.Sync.Interop;
 
 /// <summary>
 /// Runtime-callable wrapper: "new" activates the native object by the CLSID in the Guid attribute,
-/// and TypeLibType(2) marks the coclass creatable. Every call reaches the object through whichever
+/// and FCanCreate marks the coclass creatable. Every call reaches the object through whichever
 /// listed interface declares it, so a missing interface fails with InvalidCastException.
 /// </summary>
-[TypeLibType(2)]
+[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 [Guid("4743F196-5E2C-4388-BA26-C401EF892509")]
 [ClassInterface(ClassInterfaceType.None)]
 [ComImport]
@@ -91,7 +91,7 @@ public class InteropDummyClass : IInteropDummy, InteropDummy, IProductMatcher, I
 /// Creatable wrapper for the native log object. Like the class above, it has no managed bodies, and
 /// errors surface as exceptions.
 /// </summary>
-[TypeLibType(2)]
+[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 [Guid("005E7CE6-022B-4B63-A0C7-B24411E535D9")]
 [ClassInterface(ClassInterfaceType.None)]
 [ComImport]
