@@ -12,13 +12,13 @@ namespace Lordarel.Sync.Interop
 	internal interface ISyncEvents_Event
 	{
 		[ComVisible(false)]
-		void add_OnProgress(ISyncEvents_OnProgressEventHandler A_0);
+		void add_OnProgress(ISyncEvents_OnProgressEventHandler handler);
 		[ComVisible(false)]
-		void remove_OnProgress(ISyncEvents_OnProgressEventHandler A_0);
+		void remove_OnProgress(ISyncEvents_OnProgressEventHandler handler);
 		[ComVisible(false)]
-		void add_OnProgress2(ISyncEvents_OnProgress2EventHandler A_0);
+		void add_OnProgress2(ISyncEvents_OnProgress2EventHandler handler);
 		[ComVisible(false)]
-		void remove_OnProgress2(ISyncEvents_OnProgress2EventHandler A_0);
+		void remove_OnProgress2(ISyncEvents_OnProgress2EventHandler handler);
 	}
 
 	[ ClassInterface(ClassInterfaceType.None) ]
@@ -30,14 +30,12 @@ namespace Lordarel.Sync.Interop
 
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
-			System.Guid eventsGuid = new System.Guid(new byte[] { 0xE4,0x26,0xA0,0x3B,0xE9,0xEA,0x8E,0x49,0x94,0xC4,0x2C,0x74,0xD3,0xAE,0xD6,0xE1 });
-			m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out connectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
+			System.Guid eventsGuid = typeof(ISyncEvents).GUID;
+			m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
-		public void add_OnProgress(ISyncEvents_OnProgressEventHandler A_1)
+		public void add_OnProgress(ISyncEvents_OnProgressEventHandler handler)
 		{
 			#pragma warning disable 420
 			// Locking this serializes adds and removes, which share one sink list and connection
@@ -52,12 +50,10 @@ namespace Lordarel.Sync.Interop
 					Init();
 				}
 				ISyncEvents_SinkHelper sinkHelper = new ISyncEvents_SinkHelper();
-				int cookie = 0;
 				// Advise runs before the sink is listed, so a failed Advise leaves no entry
 				// behind; the returned cookie is what Unadvise needs later.
-				m_ConnectionPoint.Advise(sinkHelper, out cookie);
-				sinkHelper.m_dwCookie               = cookie;
-				sinkHelper.m_OnProgressDelegate     = (ISyncEvents_OnProgressEventHandler)A_1;
+				m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
+				sinkHelper.m_OnProgressDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -67,7 +63,7 @@ namespace Lordarel.Sync.Interop
 			#pragma warning restore 420
 		}
 
-		public void remove_OnProgress(ISyncEvents_OnProgressEventHandler A_1)
+		public void remove_OnProgress(ISyncEvents_OnProgressEventHandler handler)
 		{
 			#pragma warning disable 420
 			Monitor.Enter(this);
@@ -84,7 +80,7 @@ namespace Lordarel.Sync.Interop
 							ISyncEvents_SinkHelper sinkHelper = (ISyncEvents_SinkHelper)m_aEventSinkHelpers[index];
 							// Only the first matching sink is removed per call, so a handler added
 							// twice needs two removals.
-							if (sinkHelper.m_OnProgressDelegate != null && sinkHelper.m_OnProgressDelegate.Equals((System.Delegate)A_1))
+							if (sinkHelper.m_OnProgressDelegate != null && sinkHelper.m_OnProgressDelegate.Equals(handler))
 							{
 								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -113,7 +109,7 @@ namespace Lordarel.Sync.Interop
 			#pragma warning restore 420
 		}
 
-		public void add_OnProgress2(ISyncEvents_OnProgress2EventHandler A_1)
+		public void add_OnProgress2(ISyncEvents_OnProgress2EventHandler handler)
 		{
 			#pragma warning disable 420
 			Monitor.Enter(this);
@@ -124,10 +120,8 @@ namespace Lordarel.Sync.Interop
 					Init();
 				}
 				ISyncEvents_SinkHelper sinkHelper = new ISyncEvents_SinkHelper();
-				int cookie = 0;
-				m_ConnectionPoint.Advise(sinkHelper, out cookie);
-				sinkHelper.m_dwCookie               = cookie;
-				sinkHelper.m_OnProgress2Delegate    = (ISyncEvents_OnProgress2EventHandler)A_1;
+				m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
+				sinkHelper.m_OnProgress2Delegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -137,7 +131,7 @@ namespace Lordarel.Sync.Interop
 			#pragma warning restore 420
 		}
 
-		public void remove_OnProgress2(ISyncEvents_OnProgress2EventHandler A_1)
+		public void remove_OnProgress2(ISyncEvents_OnProgress2EventHandler handler)
 		{
 			#pragma warning disable 420
 			Monitor.Enter(this);
@@ -152,7 +146,7 @@ namespace Lordarel.Sync.Interop
 						do
 						{
 							ISyncEvents_SinkHelper sinkHelper = (ISyncEvents_SinkHelper)m_aEventSinkHelpers[index];
-							if (sinkHelper.m_OnProgress2Delegate != null && sinkHelper.m_OnProgress2Delegate.Equals((System.Delegate)A_1))
+							if (sinkHelper.m_OnProgress2Delegate != null && sinkHelper.m_OnProgress2Delegate.Equals(handler))
 							{
 								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -179,9 +173,9 @@ namespace Lordarel.Sync.Interop
 		/// <summary>
 		/// Only the container is stored; no connection point is looked up until a handler is added.
 		/// </summary>
-		public ISyncEvents_EventProvider(object A_1)
+		public ISyncEvents_EventProvider(object connectionPointContainer)
 		{
-			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)A_1;
+			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)connectionPointContainer;
 		}
 
 		public void Dispose()

@@ -66,25 +66,25 @@ namespace Lordarel.Sync.Interop {
         /// Lordarel.Sync.Interop.SyncTransferClass.add_OnProgress
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void add_OnProgress(ISyncEvents_OnProgressEventHandler A_1);
+        public virtual extern void add_OnProgress(ISyncEvents_OnProgressEventHandler handler);
         
         /// <summary>
         /// Lordarel.Sync.Interop.SyncTransferClass.remove_OnProgress
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void remove_OnProgress(ISyncEvents_OnProgressEventHandler A_1);
+        public virtual extern void remove_OnProgress(ISyncEvents_OnProgressEventHandler handler);
         
         /// <summary>
         /// Lordarel.Sync.Interop.SyncTransferClass.add_OnProgress2
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void add_OnProgress2(ISyncEvents_OnProgress2EventHandler A_1);
+        public virtual extern void add_OnProgress2(ISyncEvents_OnProgress2EventHandler handler);
         
         /// <summary>
         /// Lordarel.Sync.Interop.SyncTransferClass.remove_OnProgress2
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void remove_OnProgress2(ISyncEvents_OnProgress2EventHandler A_1);
+        public virtual extern void remove_OnProgress2(ISyncEvents_OnProgress2EventHandler handler);
     }
 
     /// <summary>
@@ -137,24 +137,24 @@ namespace Lordarel.Sync.Interop {
         /// Lordarel.Sync.Interop.SynchronizerClass.add_OnProgress
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void add_OnProgress(ISyncEvents_OnProgressEventHandler A_1);
+        public virtual extern void add_OnProgress(ISyncEvents_OnProgressEventHandler handler);
         
         /// <summary>
         /// Lordarel.Sync.Interop.SynchronizerClass.remove_OnProgress
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void remove_OnProgress(ISyncEvents_OnProgressEventHandler A_1);
+        public virtual extern void remove_OnProgress(ISyncEvents_OnProgressEventHandler handler);
         
         /// <summary>
         /// Lordarel.Sync.Interop.SynchronizerClass.add_OnProgress2
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void add_OnProgress2(ISyncEvents_OnProgress2EventHandler A_1);
+        public virtual extern void add_OnProgress2(ISyncEvents_OnProgress2EventHandler handler);
         
         /// <summary>
         /// Lordarel.Sync.Interop.SynchronizerClass.remove_OnProgress2
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void remove_OnProgress2(ISyncEvents_OnProgress2EventHandler A_1);
+        public virtual extern void remove_OnProgress2(ISyncEvents_OnProgress2EventHandler handler);
     }
 }
