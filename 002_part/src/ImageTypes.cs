@@ -20,7 +20,7 @@ internal struct CRect
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 16)]
 [NativeCppClass]
-internal struct g
+internal struct Histogram
 {
 }
 

@@ -166,7 +166,7 @@ internal partial class Module
     public static extern unsafe void ImageResize(CImage* p0, int p1, int p2);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
-    public static extern unsafe void ImageGetHistogram(CImage* p0, g* p1, CRect p2);
+    public static extern unsafe void ImageGetHistogram(CImage* p0, Histogram* p1, CRect p2);
     /// <summary>
     /// Returns the deskew result as a double.
     /// </summary>
@@ -218,78 +218,78 @@ internal partial class Module
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
-    public static extern unsafe int* HistogramGetBin(g* p0, int p1, int p2);
+    public static extern unsafe int* HistogramGetBin(Histogram* p0, int p1, int p2);
 
     /// <summary>
     /// Returns 1 for empty and 0 for non-empty, as an int rather than bool, so callers test against
     /// zero.
     /// </summary>
-    public static unsafe int StringIsEmpty(CString* b)
+    public static unsafe int StringIsEmpty(CString* text)
     {
-        int h = 1;
+        int isEmpty = 1;
         // Offset 12 holds the string's data pointer; a zero pointer counts as empty without
-        // touching the data block, so h stays 1.
-        if (0 != *(int*)((nint)b + 12))
+        // touching the data block, so isEmpty stays 1.
+        if (0 != *(int*)((nint)text + 12))
         {
-            CString.Data* l = StringGetData(b);
+            CString.Data* data = StringGetData(text);
             // The first int of the data block is read as the length, so an allocated block of
             // length zero still reports empty (1).
-            if (0 != *(int*)l)
+            if (0 != *(int*)data)
             {
-                h = 0;
+                isEmpty = 0;
             }
         }
-        return h;
+        return isEmpty;
     }
 
     /// <summary>
     /// Lazily creates the data block on first access, so callers always get the pointer stored at
     /// offset 12 rather than a fresh one.
     /// </summary>
-    public static unsafe CString.Data* StringGetData(CString* b)
+    public static unsafe CString.Data* StringGetData(CString* text)
     {
-        if (*(int*)((nint)b + 12) == 0)
+        if (*(int*)((nint)text + 12) == 0)
         {
             // Eight bytes hold two ints: a length of 0 at offset 0 and a value of 1 at offset 4.
-            CString.Data* h = (CString.Data*)AllocateMemory(8u);
-            CString.Data* l;
-            if (h != null)
+            CString.Data* created = (CString.Data*)AllocateMemory(8u);
+            CString.Data* data;
+            if (created != null)
             {
-                *(int*)h = 0;
-                *(int*)((nint)h + 4) = 1;
-                l = h;
+                *(int*)created = 0;
+                *(int*)((nint)created + 4) = 1;
+                data = created;
             }
             else
             {
                 // If allocation fails, null is stored at offset 12, so the next call retries the
                 // allocation and this call returns null; callers must handle a null result.
-                l = null;
+                data = null;
             }
-            *(int*)((nint)b + 12) = (int)l;
+            *(int*)((nint)text + 12) = (int)data;
         }
-        // Reads back from the field instead of returning l, so both the new-block path and the
+        // Reads back from the field instead of returning data, so both the new-block path and the
         // existing-block path share one return.
-        return (CString.Data*)*(int*)((nint)b + 12);
+        return (CString.Data*)*(int*)((nint)text + 12);
     }
 
     /// <summary>
     /// A descriptor is empty only when all three parts are unset: the short at offset 4, the int at
     /// offset 8 and the embedded string at offset 12. Any non-zero part makes it non-empty (0).
     /// </summary>
-    public static unsafe int FileIsEmpty(FileDescriptor* b)
+    public static unsafe int FileIsEmpty(FileDescriptor* file)
     {
-        int h;
+        int isEmpty;
         // The string starts inside the descriptor at offset 12 and is passed by address, not
         // copied; the && chain means StringIsEmpty only runs when both numeric fields are zero.
-        if (*(short*)((nint)b + 4) == 0 && *(int*)((nint)b + 8) == 0 && StringIsEmpty((CString*)((nint)b + 12)) != 0)
+        if (*(short*)((nint)file + 4) == 0 && *(int*)((nint)file + 8) == 0 && StringIsEmpty((CString*)((nint)file + 12)) != 0)
         {
-            h = 1;
+            isEmpty = 1;
         }
         else
         {
-            h = 0;
+            isEmpty = 0;
         }
-        return h;
+        return isEmpty;
     }
 
     /// <summary>
@@ -308,18 +308,18 @@ internal partial class Module
     /// Offset 80 of the handler is the handled flag; setting it to 1 marks the current exception as
     /// dealt with.
     /// </summary>
-    public static unsafe void SetHandled(ExceptHandler* b)
+    public static unsafe void SetHandled(ExceptHandler* handler)
     {
-        *(int*)((nint)b + 80) = 1;
+        *(int*)((nint)handler + 80) = 1;
     }
 
     /// <summary>
     /// Offset 68 holds the exception pointer as a 32-bit int; it is returned as stored, and may be
     /// null.
     /// </summary>
-    public static unsafe Exception* GetException(ExceptHandler* b)
+    public static unsafe Exception* GetException(ExceptHandler* handler)
     {
-        return (Exception*)*(int*)((nint)b + 68);
+        return (Exception*)*(int*)((nint)handler + 68);
     }
 
     /// <summary>
@@ -327,24 +327,24 @@ internal partial class Module
     /// 480 stores 640 then 480. The same pointer is returned so the call can be chained.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe CSize* ConstructSize(CSize* b, int w, int h)
+    public static unsafe CSize* ConstructSize(CSize* size, int w, int h)
     {
-        *(int*)b = w;
-        *(int*)((nint)b + 4) = h;
-        return b;
+        *(int*)size = w;
+        *(int*)((nint)size + 4) = h;
+        return size;
     }
 
     /// <summary>
     /// Zero-fills all four edge ints. The write order has no effect because each field is separate.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe CRect* ConstructRect(CRect* b)
+    public static unsafe CRect* ConstructRect(CRect* rect)
     {
-        *(int*)((nint)b + 12) = 0;
-        *(int*)((nint)b + 4) = 0;
-        *(int*)((nint)b + 8) = 0;
-        *(int*)b = 0;
-        return b;
+        *(int*)((nint)rect + 12) = 0;
+        *(int*)((nint)rect + 4) = 0;
+        *(int*)((nint)rect + 8) = 0;
+        *(int*)rect = 0;
+        return rect;
     }
 
     /// <summary>
@@ -353,31 +353,31 @@ internal partial class Module
     /// left &gt; right is stored as given.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe CRect* ConstructRect(CRect* h, int l, int t, int r, int b)
+    public static unsafe CRect* ConstructRect(CRect* rect, int left, int top, int right, int bottom)
     {
-        *(int*)h = l;
-        *(int*)((nint)h + 4) = t;
-        *(int*)((nint)h + 8) = r;
-        *(int*)((nint)h + 12) = b;
-        return h;
+        *(int*)rect = left;
+        *(int*)((nint)rect + 4) = top;
+        *(int*)((nint)rect + 8) = right;
+        *(int*)((nint)rect + 12) = bottom;
+        return rect;
     }
 
     /// <summary>
     /// Thin wrapper that forwards to the native element lookup. Any index check is left to
     /// GetArrayElement.
     /// </summary>
-    public static unsafe void* ArrayGetAt(CArray* b, int index)
+    public static unsafe void* ArrayGetAt(CArray* array, int index)
     {
-        return GetArrayElement(b, index);
+        return GetArrayElement(array, index);
     }
 
     /// <summary>
-    /// The histogram's bin array sits at offset 12 of g. The element found there is itself read as
+    /// The histogram's bin array sits at offset 12. The element found there is itself read as
     /// a 32-bit pointer to the int counts, so this dereferences twice.
     /// </summary>
-    public static unsafe int* HistogramGetAt(g* b, int index)
+    public static unsafe int* HistogramGetAt(Histogram* histogram, int index)
     {
-        return (int*)*(int*)GetArrayElement((CArray*)((nint)b + 12), index);
+        return (int*)*(int*)GetArrayElement((CArray*)((nint)histogram + 12), index);
     }
 
     /// <summary>
