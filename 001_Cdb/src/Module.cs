@@ -156,7 +156,7 @@ internal partial class Module
     public static unsafe int CStringIsEmpty(Lordarel.CString* s)
     {
         int result = 1;
-        if (0 != *(int*)((byte*)s + 0xcL))
+        if (0 != *(int*)((byte*)s + 0xC))
         {
             // The data pointer was just shown to be non-null, so reading its first int is valid
             // here.
@@ -177,7 +177,7 @@ internal partial class Module
     {
         // Allocation happens only while the pointer at offset 0xC is still null, so repeated calls
         // reuse one block.
-        if (*(int*)((byte*)s + 0xcL) == 0)
+        if (*(int*)((byte*)s + 0xC) == 0)
         {
             // The new 8-byte block holds two ints: the first starts at 0 and the second at 1.
             Lordarel.CString.Data* allocated = (Lordarel.CString.Data*)AllocateMemory(8);
@@ -194,11 +194,11 @@ internal partial class Module
                 // callers must check for it.
                 data = null;
             }
-            *(Lordarel.CString.Data**)((byte*)s + 0xcL) = data;
+            *(Lordarel.CString.Data**)((byte*)s + 0xC) = data;
         }
         // The value is read back from the field, so the allocated block and any existing one go
         // through the same path.
-        return *(Lordarel.CString.Data**)((byte*)s + 0xcL);
+        return *(Lordarel.CString.Data**)((byte*)s + 0xC);
     }
 
     /// <summary>
@@ -210,7 +210,7 @@ internal partial class Module
         int result;
         // The && chain short-circuits, so the CString check runs only when both numeric fields are
         // already zero.
-        if (*(short*)((byte*)s + 4) == 0 && *(int*)((byte*)s + 8) == 0 && CStringIsEmpty((Lordarel.CString*)((byte*)s + 0xcL)) != 0)
+        if (*(short*)((byte*)s + 4) == 0 && *(int*)((byte*)s + 8) == 0 && CStringIsEmpty((Lordarel.CString*)((byte*)s + 0xC)) != 0)
         {
             result = 1;
         }
@@ -227,7 +227,7 @@ internal partial class Module
     /// </summary>
     public static unsafe void SetHandled(Lordarel.ExceptHandler* s)
     {
-        *(int*)((byte*)s + 0x50L) = 1;
+        *(int*)((byte*)s + 0x50) = 1;
     }
 
     /// <summary>
@@ -236,7 +236,7 @@ internal partial class Module
     /// </summary>
     public static unsafe Lordarel.Exception* GetException(Lordarel.ExceptHandler* s)
     {
-        return *(Lordarel.Exception**)((byte*)s + 0x44L);
+        return *(Lordarel.Exception**)((byte*)s + 0x44);
     }
 
     /// <summary>
